@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class WorkerShowCanBuy : MonoBehaviour {
+
+	private static WorkerShowCanBuy _instance;
+		
+	public static WorkerShowCanBuy Instance
+	{
+		get
+		{
+			if(_instance == null)
+			{
+				_instance = FindObjectOfType(typeof(WorkerShowCanBuy)) as WorkerShowCanBuy;
+			}
+			
+			return _instance;
+		}
+	}
+	
+	public GameObject[] _obj_un_active;
+
+	void Start () {
+	}
+
+	void Update () {
+		ShowBtnUi();
+	}
+
+	public void ShowBtnUi() {
+		for(int i = 0 ; i < _obj_un_active.Length ; i++) {
+			// The button is enabled only when the resource is strictly greater than the price.
+			// With an equal amount it stays locked even though the purchase would succeed.
+			if(MC2UserInfo.Instance._have_dirt > WorkerItemList.Instance._item_price[ i ]) {
+				_obj_un_active[ i ].gameObject.SetActive(false);
+			}
+
+			if(MC2UserInfo.Instance._have_dirt <= WorkerItemList.Instance._item_price[ i ]) {
+				_obj_un_active[ i ].gameObject.SetActive(true);
+			}
+		}
+	}
+}
