@@ -63,6 +63,9 @@ namespace UnityEngine
             Time.time += dt;
         }
 
+        /// <summary>An object outside the scene, as a prefab is: only its clones take part.</summary>
+        public static GameObject Prefab(string name) { return new GameObject(name, false); }
+
         public static void PressKey(KeyCode key) { keysDown.Add(key); }
 
         static IEnumerable<MonoBehaviour> Behaviours()
