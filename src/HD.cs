@@ -232,9 +232,7 @@ public class HD : MonoBehaviour {
 						Vector3 _Sheild_vec = _Sheild_obj.transform.localScale;
 						_Sheild_obj.transform.parent = AdventureDungeonEnter.Instance._obj_monster_Parent.transform;
 						_Sheild_obj.transform.localPosition = new Vector3(0f,0f,0f);
-						// This uses the popup's prefab scale (_vec), not the shield's own captured
-						// scale.
-						_Sheild_obj.transform.localScale = _vec;
+						_Sheild_obj.transform.localScale = _Sheild_vec;
 						// The shield expires after 10 seconds unless its hit points run out first;
 						// the 11-second delay makes it gone before the next roll.
 						Destroy(_Sheild_obj,10);
