@@ -50,7 +50,7 @@ public class AdventureDungeonEnter : MonoBehaviour {
 	public UILabel _reward_count;
 	
 	void Start () {
-
+		GateOpenState();
 	}
 	
 	void Update () {

@@ -50,6 +50,8 @@ public class AdventureSword : MonoBehaviour
             // 객체를 초기화 할때 마지막 접속 시간 설정.
             SetCurrTime();
         }
+        // Adds the tokens refilled while the game was closed.
+        KeyCountRestore();
 
         UpdateUI();
     }

@@ -17,6 +17,7 @@ public class ArtifactGet : MonoBehaviour {
     }
 
 	void Start () {
+		GetShowUI();
 	}
 	
 	void Update () {

@@ -76,6 +76,8 @@ public class GameSaveLoader {
 		string path = string.Empty;
 		path = Application.persistentDataPath + strSaveFilePath;
 
+		if (!Directory.Exists (path)) return;
+
 		//경로에 있는 파일 Name을 받아옵니다
 		_fileLIST = System.IO.Directory.GetFiles (path);
 
