@@ -41,7 +41,8 @@ public static class Scene
         "AchieveBase._obj_pop", "AdventureDungeonEnter._obj_enter_effect", "AdventureDungeonEnter._obj_exit_effect",
         "AdventureDungeonEnter._result_Btn", "AdventureDungeonEnter._result_pop", "AdventureDungeonEnter._get_soul",
         "AdventureDungeonEnter._get_soul_ment", "AdventureDungeonEnter._kill_effect", "AdventureDungeonEnter._obj_monster_ui",
-        "AdventureDungeonEnter._obj_monster_Boss_ui", "ArtifactDiafind._get_ment", "ArtifactDiafind._effect",
+        "AdventureDungeonEnter._obj_monster_Boss_ui", "AdventureDungeonEnter._obj_monster_Boss_ment",
+        "AdventureDungeonEnter._obj_monster_Boss_time", "ArtifactDiafind._get_ment", "ArtifactDiafind._effect",
         "ArtifactDiafind._get_effect", "ArtifactEnchant._effect", "ArtifactGet._obj_get_effect", "ArtifactUpgrade._effect",
         "AvatarActive._effect", "AvatarBuy._effect", "AvatarGiftBox._obj_gift_box", "AvatarGiftOpen._get_effect",
         "AvatarGiftOpen._get_ment", "AvatarGiftOpen._effect", "AvatarUpgrade._effect", "CubeBuy._effect", "CubeChange._effect",
@@ -73,6 +74,8 @@ public static class Scene
     static readonly Dictionary<string, string> LabelOfPrefab = new Dictionary<string, string> {
         ["AchieveBase._label_pop"] = "AchieveBase._obj_pop",
         ["AdventureDungeonEnter._label_get_soul_ment"] = "AdventureDungeonEnter._get_soul_ment",
+        ["AdventureDungeonEnter._label_boss_ment"] = "AdventureDungeonEnter._obj_monster_Boss_ment",
+        ["AdventureDungeonEnter._sprite_boss_sprite"] = "AdventureDungeonEnter._obj_monster_Boss_ment",
     };
 
     // Objects that must carry a component the scripts read from them.
@@ -83,6 +86,15 @@ public static class Scene
     // Inspector values the scripts need to be other than 0.
     static readonly Dictionary<string, object> Values = new Dictionary<string, object> {
         ["EnterGoblinState._hp"] = 50, ["EnterGoblinState._stay_time"] = 15f,
+        ["SkillFeverTime._invok_target_count"] = 100, ["SkillFeverTime._fever_dmg_percent"] = 100,
+        ["SkillWorkerTime._invok_target_count"] = 100, ["SkillBase._skill_time"] = new float[] { 20f, 20f, 20f, 20f, 20f },
+        ["EventTotal._touch_count_target"] = 100, ["EventTotal._sun_event_count_target"] = 99,
+        ["ShowBuyDirt._price"] = 10, ["AdventureBuyKey._key_buy_price"] = 10,
+        ["AdventureSword._have_sword_Max"] = 5, ["AdventureSword._sword_fill_time_target"] = 600f,
+        ["EnterGoblin._enter_time"] = 60f, ["AvatarMent._ment_time"] = 8f,
+        ["TimeBonus._time_target"] = new float[] { 300f, 600f, 1200f, 1800f, 3600f, 7200f },
+        ["TimeBonus._get_dia_count"] = new int[] { 1, 2, 3, 5, 10, 20 },
+        ["QuestBase._quest_cool_time"] = 300f, ["QuestBase._quest_cool_time_target"] = 300f,
     };
 
     static readonly HashSet<Type> Widgets = new HashSet<Type> {
@@ -131,7 +143,7 @@ public static class Scene
             {
                 if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
                 string key = c.GetType().Name + "." + f.Name;
-                if (Values.TryGetValue(key, out object v)) { f.SetValue(c, v); continue; }
+                if (Values.TryGetValue(key, out object v)) { f.SetValue(c, v is Array a ? a.Clone() : v); continue; }
                 if (f.GetValue(c) != null) continue;
                 Type ft = f.FieldType;
                 if (ft.IsArray && (ft.GetElementType().IsPrimitive || Fillable(ft.GetElementType())))
