@@ -29,7 +29,7 @@ public class WorkerItemBase : MonoBehaviour {
    public int[] _skill_learn_state;
 	
    [HideInInspector]
-   public float[] _worker_time_check = new float[1];
+   public float[] _worker_time_check = new float[14];
 
 	void Start() {
 		Debug.Log("Start 04");
@@ -42,7 +42,7 @@ public class WorkerItemBase : MonoBehaviour {
    }
 	
    void Update() {
-      for (int i = 0; i < _worker_time_check.Length; i++) {
+      for (int i = 0; i < _label_tap_item_name.Length; i++) {
          // Workers at level 0 are not hired, so their timer stays frozen and they never deal
          // damage.
          if (WorkerItemList.Instance._item_level[i] != 0) {
