@@ -237,6 +237,8 @@ public class TapItemList : MonoBehaviour
                 _item_level[i] * _item_level[i] - 3;
             }
         }
+
+        LoadAllString();
     }
     
 
