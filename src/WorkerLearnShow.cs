@@ -30,6 +30,7 @@ public class WorkerLearnShow : MonoBehaviour {
 	}
 	
 	void Update () {
+		ShowUI();
 	}
 
 	/// <summary>
