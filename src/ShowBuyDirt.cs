@@ -39,7 +39,7 @@ public class ShowBuyDirt : MonoBehaviour
 
     private void Update()
     {
-
+        ShowBtn();
     }
 
     // ================================================================================
