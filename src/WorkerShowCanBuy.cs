@@ -28,13 +28,11 @@ public class WorkerShowCanBuy : MonoBehaviour {
 
 	public void ShowBtnUi() {
 		for(int i = 0 ; i < _obj_un_active.Length ; i++) {
-			// The button is enabled only when the resource is strictly greater than the price.
-			// With an equal amount it stays locked even though the purchase would succeed.
-			if(MC2UserInfo.Instance._have_dirt > WorkerItemList.Instance._item_price[ i ]) {
+			if(MC2UserInfo.Instance._have_dirt >= WorkerItemList.Instance._item_price[ i ]) {
 				_obj_un_active[ i ].gameObject.SetActive(false);
 			}
 
-			if(MC2UserInfo.Instance._have_dirt <= WorkerItemList.Instance._item_price[ i ]) {
+			if(MC2UserInfo.Instance._have_dirt < WorkerItemList.Instance._item_price[ i ]) {
 				_obj_un_active[ i ].gameObject.SetActive(true);
 			}
 		}
