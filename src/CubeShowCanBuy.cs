@@ -33,8 +33,7 @@ public class CubeShowCanBuy : MonoBehaviour
 	
 	public void ShowBtnUi()
 	{
-		// Only covers cubes 1 to 5; cube 6 never gets its overlay updated here.
-		for(int i = 1; i < 6; i++)
+		for(int i = 1; i < 7; i++)
 		{
 			if(MC2UserInfo.Instance._have_diamond >= CubeBase.Instance._cube_buy[i])
 			{
@@ -46,7 +45,7 @@ public class CubeShowCanBuy : MonoBehaviour
 			}
 		}
 		
-		for(int i = 1; i < 6; i++)
+		for(int i = 1; i < 7; i++)
 		{
 			if(MC2UserInfo.Instance._have_soul_stone >= CubeBase.Instance._cube_up_price[i])
 			{
