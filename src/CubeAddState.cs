@@ -157,10 +157,9 @@ public class CubeAddState : MonoBehaviour
 				*SlXmlMgr.Instance.GetInt("Cube", "val04", 10005);
 		}
 		
-		// Unlike the other branches, this one does not call ResetState, so bonuses that it does
-		// not overwrite stay as they were.
 		if(CubeBase.Instance._cube_select_number == 6)
 		{
+			ResetState();
 			_cube_state_critical_percent = CubeBase.Instance._cube_level[6]
 				*SlXmlMgr.Instance.GetInt("Cube", "val02", 10006);
 			_cube_state_hunt_time = CubeBase.Instance._cube_level[6]
