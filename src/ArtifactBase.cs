@@ -99,8 +99,7 @@ public class ArtifactBase : MonoBehaviour {
 
             _label_level[i].text = "LV. " + _level[i].ToString();
 
-            // Shows "Max" only when the level is above MaxLv, not when it equals it.
-            if (_level[i] > SlXmlMgr.Instance.GetLong("Artifact", "MaxLv", 10000 + i))
+            if (_level[i] >= SlXmlMgr.Instance.GetLong("Artifact", "MaxLv", 10000 + i))
             {
                 _label_level[i].text = "LV. Max".ToString();
             }
