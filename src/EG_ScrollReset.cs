@@ -9,11 +9,12 @@ public class EG_ScrollReset : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        _scroll = GetComponent<UIScrollView>();
+        _panel = GetComponent<UIPanel>();
     }
 
     public void ResetScroll()
     {
-        // Needs _scroll and _panel set first; neither is assigned here.
         _scroll.ResetPosition();
 
         transform.localPosition = Vector3.zero;
