@@ -306,7 +306,7 @@ public class GameManager : SaveComponent
 
     public void UnityAdsShow()
     {
-        UnityAds.show(null);
+        if (UnityAds.show(null)) ShowUnityADS.Instance.ShowCool();
     }
 
 
