@@ -95,6 +95,7 @@ public static class Scene
         ["TimeBonus._time_target"] = new float[] { 300f, 600f, 1200f, 1800f, 3600f, 7200f },
         ["TimeBonus._get_dia_count"] = new int[] { 1, 2, 3, 5, 10, 20 },
         ["QuestBase._quest_cool_time"] = 300f, ["QuestBase._quest_cool_time_target"] = 300f,
+        ["ShowUnityADS._cool_time"] = 300f, ["ShowUnityADS._cool_time_target"] = 300f,
     };
 
     static readonly HashSet<Type> Widgets = new HashSet<Type> {
