@@ -96,6 +96,7 @@ public static class Scene
         ["TimeBonus._get_dia_count"] = new int[] { 1, 2, 3, 5, 10, 20 },
         ["QuestBase._quest_cool_time"] = 300f, ["QuestBase._quest_cool_time_target"] = 300f,
         ["ShowUnityADS._cool_time"] = 300f, ["ShowUnityADS._cool_time_target"] = 300f,
+        ["MC2UserInfo._tap_base_critical_percent"] = 500, ["MC2UserInfo._tap_critical_dmg_percent"] = 150,
     };
 
     static readonly HashSet<Type> Widgets = new HashSet<Type> {

@@ -1,0 +1,40 @@
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void TapsAddTheTapIncomeAndACritAddsItsPercent()
+    {
+        Play.Start();
+        MC2UserInfo user = MC2UserInfo.Instance;
+        Assert.Contains("MC2UserInfo/_label_have_dirt: 0\n", Play.Do("show MC2UserInfo/_label_have_dirt"));
+
+        user._tap_base_critical_percent = -1;
+        Play.Do("wait 0.02");
+        for (int i = 0; i < 2; i++)
+        {
+            long before = user._have_dirt;
+            Play.Do("GameTapDirtBtn.TapGetDirtBtn");
+            Assert.Equal(before + user._tap_get_dirt, user._have_dirt);
+        }
+
+        user._tap_base_critical_percent = 10000;
+        Play.Do("wait 0.02");
+        long beforeCrit = user._have_dirt;
+        Play.Do("GameTapDirtBtn.TapGetDirtBtn");
+        long crit = user._tap_get_dirt + user._tap_get_dirt * (user._tap_critical_dmg_percent + ArtifactBase.Instance._real_state_count[4]) / 100;
+        Assert.True(crit > user._tap_get_dirt);
+        Assert.Equal(beforeCrit + crit, user._have_dirt);
+        Assert.Contains("MC2UserInfo/_label_have_dirt: " + user._have_dirt + "\n", Play.Do("show MC2UserInfo/_label_have_dirt"));
+    }
+
+    [Fact]
+    public void TheDirtButtonRunsTheTapWhenClicked()
+    {
+        Play.Start();
+        long before = MC2UserInfo.Instance._have_dirt;
+        AvatarBase.Instance._dirt_btn.SendMessage("OnClick");
+        Assert.True(MC2UserInfo.Instance._have_dirt > before);
+    }
+}
