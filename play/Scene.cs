@@ -90,7 +90,7 @@ public static class Scene
         ["SkillWorkerTime._invok_target_count"] = 100, ["SkillBase._skill_time"] = new float[] { 20f, 20f, 20f, 20f, 20f },
         ["EventTotal._touch_count_target"] = 100, ["EventTotal._sun_event_count_target"] = 99,
         ["ShowBuyDirt._price"] = 10, ["AdventureBuyKey._key_buy_price"] = 10,
-        ["AdventureSword._have_sword_Max"] = 5, ["AdventureSword._sword_fill_time_target"] = 600f,
+        ["AdventureSword._have_sword"] = 5, ["AdventureSword._have_sword_Max"] = 5, ["AdventureSword._sword_fill_time_target"] = 600f,
         ["EnterGoblin._enter_time"] = 60f, ["AvatarMent._ment_time"] = 8f,
         ["TimeBonus._time_target"] = new float[] { 300f, 600f, 1200f, 1800f, 3600f, 7200f },
         ["TimeBonus._get_dia_count"] = new int[] { 1, 2, 3, 5, 10, 20 },
