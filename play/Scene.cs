@@ -83,6 +83,10 @@ public static class Scene
         ["WorkerActiveSkill._obj_tween_target"] = new[] { typeof(UIPlayTween) },
     };
 
+    // Views of what the player does not have yet: hidden until the scripts show them.
+    static readonly HashSet<string> Hidden = new HashSet<string> {
+        "CubeBuy._open_pop", "AvatarBuy._open_pop", "ArtifactGet._obj_unlock", "AdventureBase._gate_unlock" };
+
     // Inspector values the scripts need to be other than 0.
     static readonly Dictionary<string, object> Values = new Dictionary<string, object> {
         ["EnterGoblinState._hp"] = 50, ["EnterGoblinState._stay_time"] = 15f,
@@ -186,6 +190,7 @@ public static class Scene
             if (Parts.TryGetValue(key, out Type[] parts))
                 foreach (Type p in parts) go.AddComponent(p);
         }
+        if (Hidden.Contains(key)) go.SetActive(false);
         made[key] = go;
         if (type == typeof(GameObject)) return go;
         if (type == typeof(Transform)) return go.transform;
