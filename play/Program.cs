@@ -60,7 +60,7 @@ public static class Program
         MethodInfo m = type.GetMethods().FirstOrDefault(x => x.Name == name[1] && x.GetParameters().Length == words.Length - 1);
         if (target == null || m == null) return "nothing to press: " + words[0] + "\n";
         object[] values = m.GetParameters().Select((p, i) => Convert.ChangeType(words[i + 1], p.ParameterType)).ToArray();
-        Engine.Call((Component)target, m.Name, values);
+        Engine.Call((Component)target, m, values);
         Engine.Frame();
         return "";
     }

@@ -174,11 +174,16 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a script's method by name, as Unity's messages do; an exception is logged.</summary>
-        public static void Call(Component c, string name, params object[] args)
+        static void Call(Component c, string name)
         {
-            MethodInfo m = args.Length == 0 ? Method(c.GetType(), name) : c.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (m == null) return;
-            try { m.Invoke(c, args.Length == 0 && m.GetParameters().Length == 0 ? null : args); }
+            MethodInfo m = Method(c.GetType(), name);
+            if (m != null) Call(c, m, m.GetParameters().Length == 0 ? null : new object[1]);
+        }
+
+        /// <summary>Calls a script's method as an event of the frame does: an exception is logged.</summary>
+        public static void Call(Component c, MethodInfo m, object[] args)
+        {
+            try { m.Invoke(c, args); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
         }
     }
