@@ -83,8 +83,9 @@ public static class Scene
         ["WorkerActiveSkill._obj_tween_target"] = new[] { typeof(UIPlayTween) },
     };
 
-    // Views of what the player does not have yet: hidden until the scripts show them.
-    static readonly HashSet<string> Hidden = new HashSet<string> {
+    // Popups, and views of what the player does not have yet: hidden until the scripts show them.
+    static readonly string[] Hidden = {
+        "PopupPublicMsg._pop", "PopupMenuManager._pop_menu", "AdventureDungeonEnter._obj_unactive_continue_btn",
         "CubeBuy._open_pop", "AvatarBuy._open_pop", "ArtifactGet._obj_unlock", "AdventureBase._gate_unlock" };
 
     // Inspector values the scripts need to be other than 0.
@@ -190,7 +191,7 @@ public static class Scene
             if (Parts.TryGetValue(key, out Type[] parts))
                 foreach (Type p in parts) go.AddComponent(p);
         }
-        if (Hidden.Contains(key)) go.SetActive(false);
+        if (Hidden.Any(key.StartsWith)) go.SetActive(false);
         made[key] = go;
         if (type == typeof(GameObject)) return go;
         if (type == typeof(Transform)) return go.transform;

@@ -112,12 +112,12 @@ public class DungeonTests
         MC2UserInfo.Instance._have_diamond = diamonds;
         Play.Do("AdventureDungeonEnter.NormalDungeonEnter 10\nwait 3.5");
         TapToFloor(2);
-        Assert.Equal("", PopupPublicMsg.Instance._label_hunt_fail_info.text);
+        Assert.False(PopupPublicMsg.Instance._pop_hunt_fail_info.activeSelf);
         Play.Do("wait " + (HuntTime + 1));
         Assert.Equal(0, AdventureBase.Instance._state);
         Assert.Equal(0f, Hunt._hunt_time);
-        // The fail popup's message is one of UI texts 20029..20031. (That the popup opens can't be
-        // seen here: the scene starts every popup active.)
+        Assert.True(PopupPublicMsg.Instance._pop_hunt_fail_info.activeSelf);
+        // The fail popup's message is one of UI texts 20029..20031.
         int id = 20029;
         while (id < 20032 && SlXmlMgr.Instance.GetUIText(id) != PopupPublicMsg.Instance._label_hunt_fail_info.text) id++;
         Assert.InRange(id, 20029, 20031);

@@ -75,8 +75,8 @@ public class SettingsTests
         Play.Start();
         PopupPublicMsg msg = PopupPublicMsg.Instance;
         StartHelp help = StartHelp.Instance;
-        // Every page object starts shown in the scene: close the first two to see them open.
-        Play.Do("PopupPublicMsg.OffTuto01\nPopupPublicMsg.OffTuto02\nPopupPublicMsg.OffTitle");
+        Assert.False(msg._pop_tuto01.activeSelf);
+        Play.Do("PopupPublicMsg.OffTitle");
         Assert.True(msg._pop_tuto01.activeSelf);
         Assert.Equal(1, help._tuto_page);
         Assert.Equal(1, BackBtnUtil.Instance._pop_state);
@@ -106,7 +106,7 @@ public class SettingsTests
         MC2UserInfo user = MC2UserInfo.Instance;
         StartWorkerGetDirt work = StartWorkerGetDirt.Instance;
         PopupPublicMsg msg = PopupPublicMsg.Instance;
-        Play.Do("PopupPublicMsg.OffWorkGet\nPopupPublicMsg.OffTitle");
+        Play.Do("PopupPublicMsg.OffTitle");
 
         // The 2 to 4 hour tier: 14400 soul stones and 7 diamonds; dirt is a tap's dirt a second.
         Assert.True(msg._pop_worker_get_item.activeSelf);
