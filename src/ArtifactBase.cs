@@ -192,7 +192,7 @@ public class ArtifactBase : MonoBehaviour {
     {
         for (int i = 0; i < _have_state.Length; i++)
         {
-            _echant_price[i] = SlXmlMgr.Instance.GetLong("Artifact", "EcPrice", 10000 + i) * _level[i];
+            _echant_price[i] = SlXmlMgr.Instance.GetLong("Artifact", "EcPrice", 10000 + i);
             long oneprice = _echant_price[i]; UILabel twoprice = _label_echant_price[i];
 
             twoprice.text = oneprice.ToString();

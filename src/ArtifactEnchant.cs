@@ -32,7 +32,7 @@ public class ArtifactEnchant : MonoBehaviour {
 		// Prices are keyed by 10000 plus the artifact index, so index 2 reads row 10002.
 		long _price = SlXmlMgr.Instance.GetLong("Artifact", "EcPrice", 10000 + _num);
 		if (MC2UserInfo.Instance._have_diamond  < _price) {
-			PopupPublicMsg.Instance._label_one_btn.text = SlXmlMgr.Instance.GetUIText(20002);
+			PopupPublicMsg.Instance._label_one_btn.text = SlXmlMgr.Instance.GetUIText(20003);
 			PopupPublicMsg.Instance.OnOneBtnPop();
 		}
 		if (MC2UserInfo.Instance._have_diamond  >= _price) {

@@ -139,6 +139,7 @@ public class StartWorkerGetDirt : MonoBehaviour {
 		else if((int)getKeyElapsedTime >= 60 * 480 ){
 			_work_get_dia = 40;
 		}
+		_label_work_get_dia.text = _work_get_dia.ToString();
 
 		// saveTime를 Prefs에 저장함
 		SetCurrTime();

@@ -1,4 +1,4 @@
-// Tests of the ten faults mended in place (issue 8), each seen where the player would see it.
+// Tests of the faults mended in place (issues 8 and 12), each seen where the player would see it.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -175,6 +175,29 @@ public class MendedTests
         Play.Do("ArtifactUpgrade.UpgradeCube " + k);
         Assert.Equal(max, ArtifactBase.Instance._level[k]);
         Assert.Equal(upPrice * max, MC2UserInfo.Instance._have_soul_stone);
+    }
+
+    // ---- Artifact enchant: ArtifactEnchant and ArtifactBase (issue 12) ----
+
+    [Fact]
+    public void Artifact_EnchantChargesThePriceItShows()
+    {
+        Play.Start();
+        const int k = 2;
+        ArtifactBase.Instance._have_state[k] = 1;
+        ArtifactBase.Instance._level[k] = 10;
+        Play.Do("ArtifactBase.SetArtiState");
+        long shown = long.Parse(Label("ArtifactBase/_label_echant_price[" + k + "]"));
+
+        MC2UserInfo.Instance._have_diamond = shown - 1;
+        Play.Do("ArtifactEnchant.EnchantArti " + k);
+        Assert.Equal(Table.GetUIText(20003), PopupPublicMsg.Instance._label_one_btn.text);
+        Assert.True(ArtifactShowCanBuy.Instance._obj_dia_btn[k].activeSelf);
+
+        MC2UserInfo.Instance._have_diamond = shown;
+        Play.Do("ArtifactEnchant.EnchantArti " + k + "\nArtifactEnchant.buyOk");
+        Assert.Equal(0, MC2UserInfo.Instance._have_diamond);
+        Assert.InRange(ArtifactBase.Instance._state_enchant_count[k], 1, 14);
     }
 
     // ---- Scroll lists: EG_ScrollReset (9) ----

@@ -111,7 +111,7 @@ public class SettingsTests
         // The 2 to 4 hour tier: 14400 soul stones and 7 diamonds; dirt is a tap's dirt a second.
         Assert.True(msg._pop_worker_get_item.activeSelf);
         Assert.Equal(14400, work._work_get_monster);
-        Assert.Equal(7, work._work_get_dia);
+        Assert.Equal("7", work._label_work_get_dia.text);
         Assert.InRange(work._work_get_dirt, 9000 * user._tap_get_dirt, 9060 * user._tap_get_dirt);
 
         long dirt = user._have_dirt, soul = user._have_soul_stone, dia = user._have_diamond;
