@@ -76,6 +76,8 @@ public static class Scene
         ["AdventureDungeonEnter._label_get_soul_ment"] = "AdventureDungeonEnter._get_soul_ment",
         ["AdventureDungeonEnter._label_boss_ment"] = "AdventureDungeonEnter._obj_monster_Boss_ment",
         ["AdventureDungeonEnter._sprite_boss_sprite"] = "AdventureDungeonEnter._obj_monster_Boss_ment",
+        ["AdventureDungeonEnter._reward_count"] = "AdventureDungeonEnter._result_pop",
+        ["TouchBonusGet._label_get_ment"] = "TouchBonusGet._obj_label",
     };
 
     // Objects that must carry a component the scripts read from them.
@@ -83,10 +85,14 @@ public static class Scene
         ["WorkerActiveSkill._obj_tween_target"] = new[] { typeof(UIPlayTween) },
     };
 
-    // Popups, and views of what the player does not have yet: hidden until the scripts show them.
+    // Popups, and views of what the player does not have yet: hidden until the scripts show them
+    // ("Class.field" for every element of an array, "Class.field[i]" for one).
     static readonly string[] Hidden = {
         "PopupPublicMsg._pop", "PopupMenuManager._pop_menu", "AdventureDungeonEnter._obj_unactive_continue_btn",
-        "CubeBuy._open_pop", "AvatarBuy._open_pop", "ArtifactGet._obj_unlock", "AdventureBase._gate_unlock" };
+        "CubeBuy._open_pop", "AvatarBuy._open_pop", "ArtifactGet._obj_unlock", "AdventureBase._gate_unlock",
+        "AchieveBase._take_btn", "AchieveBase._get_complete", "TapItemSkill._skill_icon_0", "TapitemLearnShow._obj_not_learn[0]",
+        "TapitemLearnShow._obj_can_learn[10]", "TapitemLearnShow._obj_can_learn[11]", "TapitemLearnShow._obj_can_learn[13]",
+        "TapitemLearnShow._obj_can_learn[17]", "TapitemLearnShow._obj_can_learn[18]" };
 
     // Inspector values the scripts need to be other than 0.
     static readonly Dictionary<string, object> Values = new Dictionary<string, object> {
@@ -102,6 +108,14 @@ public static class Scene
         ["QuestBase._quest_cool_time"] = 300f, ["QuestBase._quest_cool_time_target"] = 300f,
         ["ShowUnityADS._cool_time"] = 300f, ["ShowUnityADS._cool_time_target"] = 300f,
         ["MC2UserInfo._tap_base_critical_percent"] = 500, ["MC2UserInfo._tap_critical_dmg_percent"] = 150,
+        ["TapItemDiaLearn._13_price"] = 100, ["TapItemDiaLearn._17_price"] = 200, ["TapItemDiaLearn._18_price"] = 300,
+        ["AchieveAction._touch_count"] = new int[] { 100, 1000, 5000, 10000, 50000 },
+        ["AchieveAction._infinity_dungeon"] = new int[] { 10, 20, 30, 50, 100 },
+        ["AchieveAction._tap_level"] = new int[] { 10, 20, 30, 40, 50, 60, 70, 80, 90 },
+        ["AchieveAction._worker_level"] = new int[] { 10, 20, 30, 40, 50, 60, 70, 80 },
+        ["AchieveAction._stage_count"] = new int[] { 5, 10, 15 },
+        ["ArtifactGet._arti01_val"] = 30, ["ArtifactGet._arti02_val_target"] = 1000, ["ArtifactGet._arti03_val_target"] = 10,
+        ["ArtifactGet._arti04_val_target"] = 100, ["ArtifactGet._arti05_val_target"] = 10,
     };
 
     static readonly HashSet<Type> Widgets = new HashSet<Type> {
@@ -132,6 +146,11 @@ public static class Scene
         var dirt = new GameObject("DirtButton");
         dirt.AddComponent<UIButton>().onClick.Add(GameTapDirtBtn.Instance.TapGetDirtBtn);
         ((AvatarBase)singletons[typeof(AvatarBase)])._dirt_btn = dirt;
+
+        var caption = new GameObject("DiamondCaption");
+        caption.transform.parent = singletons[typeof(MC2UserInfo)].transform;
+        caption.AddComponent<UILabel>();
+        caption.AddComponent<SlLocalize>().key = 15029;
 
         var scroll = singletons[typeof(EG_ScrollReset)].gameObject;
         scroll.AddComponent<UIScrollView>();
@@ -191,7 +210,7 @@ public static class Scene
             if (Parts.TryGetValue(key, out Type[] parts))
                 foreach (Type p in parts) go.AddComponent(p);
         }
-        if (Hidden.Any(key.StartsWith)) go.SetActive(false);
+        if (Hidden.Any((key.Remove(key.IndexOf('.') + 1) + name).StartsWith)) go.SetActive(false);
         made[key] = go;
         if (type == typeof(GameObject)) return go;
         if (type == typeof(Transform)) return go.transform;

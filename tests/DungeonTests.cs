@@ -59,8 +59,11 @@ public class DungeonTests
         Assert.Equal(1, parent.childCount);
         Assert.NotNull(parent.GetChild(0).GetComponent<AdventureGift>());
 
+        Assert.Contains("/_reward_count: " + Table("adventureBase", "Soul", 10000) + "\n", Play.Do("show AdventureDungeonEnter"));
+
         Play.Do("AdventureDungeonEnter.ExitAdventure");
         Assert.False(AdventureBase.Instance._gate_lock[2].activeSelf);
+        Assert.DoesNotContain("_reward_count", Play.Do("show AdventureDungeonEnter"));
     }
 
     [Fact]

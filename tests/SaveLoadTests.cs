@@ -54,8 +54,10 @@ public class SaveLoadTests
     {
         string save = Play.Start();
         ArtifactGet get = ArtifactGet.Instance;
-        for (int i = get._arti02_val; i <= get._arti02_val_target && ArtifactBase.Instance._have_state[1] == 0; i++)
-            Play.Do("ArtifactGet.GetAritifact02");
+        Play.Do("GameTapDirtBtn.TapGetDirtBtn");
+        Assert.Equal(0, ArtifactBase.Instance._have_state[1]);
+        get._arti02_val = get._arti02_val_target - 1;
+        Play.Do("GameTapDirtBtn.TapGetDirtBtn");
         Assert.Equal(1, ArtifactBase.Instance._have_state[1]);
         Play.Do("SaveManager.SaveGameData");
 

@@ -37,4 +37,32 @@ public class StartTests
         AvatarBase.Instance._dirt_btn.SendMessage("OnClick");
         Assert.True(MC2UserInfo.Instance._have_dirt > before);
     }
+
+    [Fact]
+    public void TapperIClearsAtItsThresholdAndItsRewardPaysItsRow()
+    {
+        Play.Start();
+        AchieveBase achieve = AchieveBase.Instance;
+        achieve._achieve_count[0] = AchieveAction.Instance._touch_count[0] - 2;
+        Play.Do("GameTapDirtBtn.TapGetDirtBtn\nAchieveAction.ShowUI");
+        Assert.Equal(0, achieve._clear_state[0]);
+        Assert.False(achieve._take_btn[0].activeSelf);
+
+        Play.Do("GameTapDirtBtn.TapGetDirtBtn\nAchieveAction.ShowUI");
+        Assert.Equal(1, achieve._clear_state[0]);
+        Assert.Equal(0, achieve._clear_state[1]);
+        Assert.True(achieve._take_btn[0].activeSelf);
+
+        long dia = MC2UserInfo.Instance._have_diamond;
+        Play.Do("AchieveAction.TakeReward 0");
+        Assert.Equal(dia + SlXmlMgr.Instance.GetInt("Achieve", "Dia", 10001), MC2UserInfo.Instance._have_diamond);
+        Assert.False(achieve._take_btn[0].activeSelf);
+    }
+
+    [Fact]
+    public void TheDiamondCaptionShowsItsUITextRowAfterTheStart()
+    {
+        Play.Start();
+        Assert.Contains("/DiamondCaption: " + SlXmlMgr.Instance.GetUIText(15029) + "\n", Play.Do("show MC2UserInfo"));
+    }
 }
