@@ -92,7 +92,8 @@ public static class Scene
         "CubeBuy._open_pop", "AvatarBuy._open_pop", "ArtifactGet._obj_unlock", "AdventureBase._gate_unlock",
         "AchieveBase._take_btn", "AchieveBase._get_complete", "TapItemSkill._skill_icon_0", "TapitemLearnShow._obj_not_learn[0]",
         "TapitemLearnShow._obj_can_learn[10]", "TapitemLearnShow._obj_can_learn[11]", "TapitemLearnShow._obj_can_learn[13]",
-        "TapitemLearnShow._obj_can_learn[17]", "TapitemLearnShow._obj_can_learn[18]" };
+        "TapitemLearnShow._obj_can_learn[17]", "TapitemLearnShow._obj_can_learn[18]", "TimeBonus._obj_mark",
+        "TimeBonus._obj_btn" };
 
     // Inspector values the scripts need to be other than 0.
     static readonly Dictionary<string, object> Values = new Dictionary<string, object> {

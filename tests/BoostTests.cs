@@ -38,7 +38,7 @@ public class BoostTests
         var gift = (TouchBonusGet)Object.FindObjectOfType(typeof(TouchBonusGet));
         Assert.Equal(TouchBonus.Instance._obj_touch_gift_parents.transform, gift.transform.parent);
         Play.Do("TouchBonusGet.GetGift\nwait 0.02");
-        Assert.Equal(SlXmlMgr.Instance.GetUIText(10110), gift._label_get_ment.text);
+        Assert.Contains("/_label_get_ment: " + SlXmlMgr.Instance.GetUIText(10110) + "\n", Play.Do("show TouchBonus"));
         Assert.Equal(1, state[2]);
         Assert.Equal(3 * tap, user._tap_get_dirt);
         Assert.Null(Object.FindObjectOfType(typeof(TouchBonusGet)));

@@ -15,6 +15,7 @@ public class RewardTests
         bonus._time[0] = bonus._time_target[0] - 1f;   // slot 0 waited all but its last second
         Play.Do("wait 0.9");
         Assert.Equal(0, bonus._get_state[0]);
+        Assert.False(bonus._obj_btn[0].activeSelf);
         Play.Do("wait 0.2");
         Assert.Equal(1, bonus._get_state[0]);
         Assert.True(bonus._obj_btn[0].activeSelf);
