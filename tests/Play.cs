@@ -1,6 +1,7 @@
 // Test helpers: a fresh scene on its own save folder, played with the start's typed commands.
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -18,6 +19,12 @@ public static class Play
         Scene.Load(Path.Combine(AppContext.BaseDirectory, "Tables"));
         return save;
     }
+
+    /// <summary>One command n times, one a line, for Do.</summary>
+    public static string Press(string command, int n) { return string.Concat(Enumerable.Repeat(command + "\n", n)); }
+
+    /// <summary>n taps of the dirt button, for Do.</summary>
+    public static string Taps(int n) { return Press("GameTapDirtBtn.TapGetDirtBtn", n); }
 
     /// <summary>Runs typed commands, one a line, and gives back what they print.</summary>
     public static string Do(string commands)

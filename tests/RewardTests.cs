@@ -1,12 +1,9 @@
 // Diamond rewards: the time bonus, the sun event and the timed quest.
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class RewardTests
 {
-    static string Press(string command, int n) { return string.Concat(Enumerable.Repeat(command + "\n", n)); }
-
     [Fact]
     public void TimeBonusPaysSlotZeroWhenItsTimeHasPassedAndTouchesMakeASunAtTheTarget()
     {
@@ -31,7 +28,7 @@ public class RewardTests
 
         EventTotal sun = EventTotal.Instance;
         Transform parent = sun._event_parents.transform;
-        Play.Do(Press("EventTotal.EventTouch", sun._touch_count_target - 1));
+        Play.Do(Play.Press("EventTotal.EventTouch", sun._touch_count_target - 1));
         Assert.Equal(0, parent.childCount);
         Play.Do("EventTotal.EventTouch");
         Assert.Equal(1, sun._sun_event_count);
@@ -54,7 +51,7 @@ public class RewardTests
         // This seed draws a tap quest.
         int count = SlXmlMgr.Instance.GetInt("Quest", "Count", quest._num_count);
         Assert.InRange(quest._num_count, 10001, 10010);
-        Play.Do(Press("GameTapDirtBtn.TapGetDirtBtn", count - 1));
+        Play.Do(Play.Press("GameTapDirtBtn.TapGetDirtBtn", count - 1));
         Assert.Equal((int)EQUEST.ING, quest._state);
         Play.Do("GameTapDirtBtn.TapGetDirtBtn");
         Assert.Equal((int)EQUEST.DONE, quest._state);

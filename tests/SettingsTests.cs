@@ -1,13 +1,10 @@
 // The option screen's drop setting, the back button, the first and later starts, and the no-ads purchase.
 using System;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class SettingsTests
 {
-    static string Taps(int n) { return string.Concat(Enumerable.Repeat("GameTapDirtBtn.TapGetDirtBtn\n", n)); }
-
     // Clones of the selected cube's drop prefab now falling under the dirt button.
     static int Drops()
     {
@@ -28,7 +25,7 @@ public class SettingsTests
         Assert.Equal(1, env._dropEffect);
         Assert.True(env._obj_drop_off.activeSelf);
         Assert.False(env._obj_drop_on.activeSelf);
-        Play.Do(Taps(60));
+        Play.Do(Play.Taps(60));
         Assert.Equal(0, Drops());
 
         // On again: about one tap in six drops a piece of the cube, gone 5 seconds later.
@@ -36,7 +33,7 @@ public class SettingsTests
         Assert.Equal(0, env._dropEffect);
         Assert.True(env._obj_drop_on.activeSelf);
         Assert.False(env._obj_drop_off.activeSelf);
-        Play.Do(Taps(60));
+        Play.Do(Play.Taps(60));
         Assert.InRange(Drops(), 1, 60);
     }
 
@@ -82,11 +79,11 @@ public class SettingsTests
         Assert.Equal(1, BackBtnUtil.Instance._pop_state);
 
         // A tap while page 1 is open does not go on.
-        Play.Do(Taps(1));
+        Play.Do(Play.Taps(1));
         Assert.False(msg._pop_tuto02.activeSelf);
         Assert.Equal(1, help._tuto_page);
 
-        Play.Do("PopupPublicMsg.OffTuto01\n" + Taps(1));
+        Play.Do("PopupPublicMsg.OffTuto01\n" + Play.Taps(1));
         Assert.True(msg._pop_tuto02.activeSelf);
         Assert.Equal(2, help._tuto_page);
 
