@@ -102,7 +102,7 @@ public class MySave : MonoBehaviour {
 
 			Debug.Log ("Load Success : " + path);
 			return true;
-		}catch(IOException err){
+		}catch(Exception err) when (err is IOException || err is XmlException || err is CryptographicException){
 			Debug.Log ("Load Fail : " + path + " " + err.Message);
 			File.Delete (path);
 			return false;

@@ -32,4 +32,17 @@ public class SaveFileTests
         Assert.True(save.Load(path));
         Assert.Equal(42, counter.value);
     }
+
+    [Fact]
+    public void AnEncryptedSaveCutShortDoesNotLoad()
+    {
+        Play.Start();
+        MySave save = MySave.inst;
+        save._isText = false;
+        string path = Path.GetTempFileName();
+        Assert.True(save.Save(path));
+        using (FileStream f = File.OpenWrite(path)) f.SetLength(f.Length - 3);
+
+        Assert.False(save.Load(path));
+    }
 }

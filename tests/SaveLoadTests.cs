@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -33,6 +35,22 @@ public class SaveLoadTests
         Play.Start();
         // GameManager.Awake counts the start right after loading: a throw in the load skips it.
         Assert.Equal(1, GameRecord.Instance._reconnection_count);
+    }
+
+    [Fact]
+    public void ASaveCutShortLoadsTheOneBefore()
+    {
+        string save = Play.Start();
+        MC2UserInfo.Instance._have_dirt = 3;
+        Play.Do("SaveManager.SaveGameData");
+        MC2UserInfo.Instance._have_dirt = 4;
+        Play.Do("SaveManager.SaveGameData");
+        // The game was closed while writing the newest file (its name carries the time).
+        string newest = Directory.GetFiles(Path.Combine(save, "Resources", "Save")).Max();
+        using (FileStream f = File.OpenWrite(newest)) f.SetLength(f.Length / 2);
+
+        Play.Start(save);
+        Assert.Equal(3, MC2UserInfo.Instance._have_dirt);
     }
 
     [Fact]
