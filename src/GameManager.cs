@@ -131,6 +131,7 @@ public class GameManager : SaveComponent
         PlayGamesPlatform.DebugLogEnabled = true;
         PlayGamesPlatform.Activate();
 
+        bannerView.Destroy();
         AdSize adSize = new AdSize(360, 50);
         this.bannerView = new BannerView("YOUR_BANNER_AD_UNIT_ID", adSize, AdPosition.Bottom);
         this.interstitial = new InterstitialAd("YOUR_INTERSTITIAL_AD_UNIT_ID");

@@ -26,6 +26,7 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request) { }
         public void Show() { Debug.Log("Ad banner shown: " + unit); }
         public void Hide() { }
+        public void Destroy() { }
     }
 
     public class InterstitialAd
