@@ -48,7 +48,9 @@ public class SlLoadXml :  MonoBehaviour {
 			// The table is keyed by the url entry, while editor assets use the asset name.
 			if (go != null) SlXmlMgr.Instance.AddTable(url, go.text);
 			else Debug.Log("Couldnt load resource");		
+			assetBundle.Unload(false);
 		}
 		else Debug.Log("Couldnt load resource");		
+		download.Dispose();
 	}
 }

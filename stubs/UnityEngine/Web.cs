@@ -7,10 +7,12 @@ namespace UnityEngine
         public WWW(string url) { this.url = url; }
         public string url { get; private set; }
         public AssetBundle assetBundle { get { return null; } }
+        public void Dispose() { }
     }
 
     public class AssetBundle : Object
     {
         public Object mainAsset { get { return null; } }
+        public void Unload(bool unloadAllLoadedObjects) { }
     }
 }
