@@ -1923,12 +1923,12 @@ public class WorkerActiveSkill : MonoBehaviour {
     }
     /// <summary>
     /// Label 6 and effect 6 belong to worker 4's first skill, and time effect 0 is added on top. An
-    /// attack of 150 shows 900 here as "9.0 A".
+    /// attack of 150 shows 600 here as "6.0 A".
     /// </summary>
     public void Wk04Sk01Active()
     {
         long skill_damage = 0;
-        skill_damage = WorkerItemList.Instance._item_current_atk[3] * 6;
+        skill_damage = WorkerItemList.Instance._item_current_atk[3] * 4;
         UILabel target_label = _obj_skill_damage_label[6];
         long unit_label = 100;
         long base_num = 100;
@@ -2003,12 +2003,12 @@ public class WorkerActiveSkill : MonoBehaviour {
     }
     /// <summary>
     /// Label 7 and effect 7 belong to worker 4's second skill, with time effect 2 added. An attack
-    /// of 150 shows 5550 here as "55.5 A".
+    /// of 150 shows 5250 here as "52.5 A".
     /// </summary>
     public void Wk04Sk02Active()
     {
         long skill_damage = 0;
-        skill_damage = WorkerItemList.Instance._item_current_atk[3] * 37;
+        skill_damage = WorkerItemList.Instance._item_current_atk[3] * 35;
         UILabel target_label = _obj_skill_damage_label[7];
         long unit_label = 100;
         long base_num = 100;
@@ -2080,13 +2080,13 @@ public class WorkerActiveSkill : MonoBehaviour {
 
     }
     /// <summary>
-    /// Label 8 and effect 8 belong to worker 5's first skill. An attack of 150 shows 450 here as
-    /// "4.5 A".
+    /// Label 8 and effect 8 belong to worker 5's first skill. An attack of 150 shows 900 here as
+    /// "9.0 A".
     /// </summary>
     public void Wk05Sk01Active()
     {
         long skill_damage = 0;
-        skill_damage = WorkerItemList.Instance._item_current_atk[4] * 3;
+        skill_damage = WorkerItemList.Instance._item_current_atk[4] * 6;
         UILabel target_label = _obj_skill_damage_label[8];
         long unit_label = 100;
         long base_num = 100;
@@ -2151,13 +2151,13 @@ public class WorkerActiveSkill : MonoBehaviour {
 
     }
     /// <summary>
-    /// Label 9 and effect 9 belong to worker 5's second skill. An attack of 150 shows 10200 here;
-    /// that is above 10^4, so the text is "1.0 B".
+    /// Label 9 and effect 9 belong to worker 5's second skill. An attack of 150 shows 5550 here as
+    /// "55.5 A".
     /// </summary>
     public void Wk05Sk02Active()
     {
         long skill_damage = 0;
-        skill_damage = WorkerItemList.Instance._item_current_atk[4] * 68;
+        skill_damage = WorkerItemList.Instance._item_current_atk[4] * 37;
         UILabel target_label = _obj_skill_damage_label[9];
         long unit_label = 100;
         long base_num = 100;
@@ -2222,13 +2222,13 @@ public class WorkerActiveSkill : MonoBehaviour {
 
     }
     /// <summary>
-    /// Label 10 and effect 10 belong to worker 6's first skill. An attack of 150 shows 750 here as
-    /// "7.5 A".
+    /// Label 10 and effect 10 belong to worker 6's first skill. An attack of 150 shows 450 here as
+    /// "4.5 A".
     /// </summary>
     public void Wk06Sk01Active()
     {
         long skill_damage = 0;
-        skill_damage = WorkerItemList.Instance._item_current_atk[5] * 5;
+        skill_damage = WorkerItemList.Instance._item_current_atk[5] * 3;
         UILabel target_label = _obj_skill_damage_label[10];
         long unit_label = 100;
         long base_num = 100;
@@ -2293,13 +2293,13 @@ public class WorkerActiveSkill : MonoBehaviour {
 
     }
     /// <summary>
-    /// Label 11 and effect 11 belong to worker 6's second skill. An attack of 150 shows 3000 here
-    /// as "30.0 A".
+    /// Label 11 and effect 11 belong to worker 6's second skill. An attack of 150 shows 10200 here;
+    /// that is above 10^4, so the text is "1.0 B".
     /// </summary>
     public void Wk06Sk02Active()
     {
         long skill_damage = 0;
-        skill_damage = WorkerItemList.Instance._item_current_atk[5] * 20;
+        skill_damage = WorkerItemList.Instance._item_current_atk[5] * 68;
         UILabel target_label = _obj_skill_damage_label[11];
         long unit_label = 100;
         long base_num = 100;
@@ -2362,13 +2362,13 @@ public class WorkerActiveSkill : MonoBehaviour {
         tw.Play(true);
     }
     /// <summary>
-    /// Label 12 and effect 12 belong to worker 7's first skill. An attack of 150 shows 600 here as
-    /// "6.0 A".
+    /// Label 12 and effect 12 belong to worker 7's first skill. An attack of 150 shows 750 here as
+    /// "7.5 A".
     /// </summary>
     public void Wk07Sk01Active()
     {
         long skill_damage = 0;
-        skill_damage = WorkerItemList.Instance._item_current_atk[6] * 4;
+        skill_damage = WorkerItemList.Instance._item_current_atk[6] * 5;
         UILabel target_label = _obj_skill_damage_label[12];
         long unit_label = 100;
         long base_num = 100;
@@ -2433,13 +2433,13 @@ public class WorkerActiveSkill : MonoBehaviour {
 
     }
     /// <summary>
-    /// Label 13 and effect 13 belong to worker 7's second skill. An attack of 150 shows 5250 here
-    /// as "52.5 A".
+    /// Label 13 and effect 13 belong to worker 7's second skill. An attack of 150 shows 3000 here
+    /// as "30.0 A".
     /// </summary>
     public void Wk07Sk02Active()
     {
         long skill_damage = 0;
-        skill_damage = WorkerItemList.Instance._item_current_atk[6] * 35;
+        skill_damage = WorkerItemList.Instance._item_current_atk[6] * 20;
         UILabel target_label = _obj_skill_damage_label[13];
         long unit_label = 100;
         long base_num = 100;

@@ -1,4 +1,4 @@
-// Tests of the faults mended in place (issues 8 and 12), each seen where the player would see it.
+// Tests of the faults mended in place (issues 8, 12 and 19), each seen where the player would see it.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -17,7 +17,16 @@ public class MendedTests
 
     static void Frame() { Play.Do("wait 0.02"); }
 
-    // ---- Workers: WorkerItemBase (1), WorkerLearnShow (3), WorkerShowCanBuy (5) ----
+    // An amount as the game's labels show it: past 100, two digits a step (A = 100, B = 10^4, ...).
+    static string Shown(long n)
+    {
+        if (n <= 100) return n.ToString();
+        long t = 100; int k = 0;
+        while (k < 8 && n > t * 100) { t *= 100; k++; }
+        return n / t + "." + n % t / (t / 10) + " " + "ABCDEFGHI"[k];
+    }
+
+    // ---- Workers: WorkerItemBase (1), WorkerLearnShow (3), WorkerShowCanBuy (5); WorkerActiveSkill (issue 19) ----
 
     [Fact]
     public void Worker_SecondHiredWorkerEarnsOnItsOwnTimer()
@@ -62,6 +71,33 @@ public class MendedTests
         Frame();
         Assert.False(WorkerShowCanBuy.Instance._obj_un_active[0].activeSelf);
         Assert.True(WorkerShowCanBuy.Instance._obj_un_active[1].activeSelf);
+    }
+
+    [Fact]
+    public void Worker_SkillLabelsShowWhatTheSkillsPay()
+    {
+        Play.Start();
+        WorkerItemList list = WorkerItemList.Instance;
+        WorkerActiveSkill skill = WorkerActiveSkill.Instance;
+        for (int w = 3; w <= 6; w++)   // workers 4 to 7 bought up to level 200: both skills learned
+        {
+            list._item_level[w] = 199;
+            MC2UserInfo.Instance._have_dirt = list._item_price[w];
+            Play.Do("WorkerItemList.LearnWorkerItem00 " + w);
+            Assert.Equal(11, WorkerItemBase.Instance._skill_learn_state[w]);
+        }
+
+        // Each skill row in turn comes due on the next frame, while no worker's own timer does.
+        for (int row = 6; row <= 13; row++)
+        {
+            Array.Clear(skill._skill_time_check01, 0, skill._skill_time_check01.Length);
+            Array.Clear(skill._skill_time_check02, 0, skill._skill_time_check02.Length);
+            (row % 2 == 0 ? skill._skill_time_check01 : skill._skill_time_check02)[row - row % 2] = skill._skill_cool_time[row];
+            for (int i = 0; i < WorkerItemBase.Instance._worker_time_check.Length; i++) WorkerItemBase.Instance._worker_time_check[i] = 100f;
+            long dirt = MC2UserInfo.Instance._have_dirt;
+            Frame();
+            Assert.Equal(Shown(MC2UserInfo.Instance._have_dirt - dirt), Label("WorkerActiveSkill/_obj_skill_damage_label[" + row + "]"));
+        }
     }
 
     // ---- Tap items: TapItemList (2) ----
