@@ -87,9 +87,8 @@ public class WorkerItemList : MonoBehaviour {
          }
 
          if(_item_level[ _num ] >= 150) {
-            // The critical bonus of +50 is added again on every level bought at or above 150,
-            // unlike attack, which is recalculated.
-            _item_critical[ _num ] += 50;
+            // The critical bonus of +50 is set, not added, so it counts once like the attack tier.
+            _item_critical[ _num ] = 50;
             WorkerItemSkill.Instance._skill_icon_04[ _num ].gameObject.SetActive(true);
          }
 
@@ -141,9 +140,8 @@ public class WorkerItemList : MonoBehaviour {
 			}
 			
 			if(_item_level[ i ] >= 150) {
-				// The critical bonus accumulates on each call, in the same way as in
-				// LearnWorkerItem00.
-				_item_critical[ i ] += 50;
+				// The critical bonus is set once, as in LearnWorkerItem00.
+				_item_critical[ i ] = 50;
             WorkerItemSkill.Instance._skill_icon_01[ i ].gameObject.SetActive(true);
             WorkerItemSkill.Instance._skill_icon_02[ i ].gameObject.SetActive(true);
             WorkerItemSkill.Instance._skill_icon_03[ i ].gameObject.SetActive(true);

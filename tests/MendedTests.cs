@@ -100,6 +100,22 @@ public class MendedTests
         }
     }
 
+    [Fact]
+    public void Worker_CriticalBonusFromLevel150CountsOnce()
+    {
+        Play.Start();
+        WorkerItemList list = WorkerItemList.Instance;
+        list._item_level[0] = 149;
+        for (int n = 0; n < 2; n++)   // levels 150 and 151 bought
+        {
+            MC2UserInfo.Instance._have_dirt = list._item_price[0];
+            Play.Do("WorkerItemList.LearnWorkerItem00 0");
+        }
+        Assert.Equal(151, list._item_level[0]);
+        Play.Do("CubeChange.EquipCube 0");   // no cube: the workers are reloaded
+        Assert.Equal(50, list._item_critical[0]);
+    }
+
     // ---- Tap items: TapItemList (2) ----
 
     [Fact]
