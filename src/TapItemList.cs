@@ -93,7 +93,7 @@ public class TapItemList : MonoBehaviour
             // Damage restarts from level times base attack on every purchase, so the milestone
             // multiplier below is applied once, never stacked.
             _item_current_atk[_num] = _item_level[_num] *
-     SlXmlMgr.Instance.GetInt("TapItem", "Atk", 10000+_num);
+     SlXmlMgr.Instance.GetLong("TapItem", "Atk", 10000+_num);
 
             // Milestone tiers are mutually exclusive ranges: 10-24 gives x2, 25-74 x4, 75-149 x8,
             // 150-249 x16, 250 and up x48. Each tier also turns on all badges up to its own, so a

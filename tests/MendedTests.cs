@@ -1,5 +1,6 @@
 // Tests of the faults mended in place (issues 8, 12 and 19), each seen where the player would see it.
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -116,7 +117,7 @@ public class MendedTests
         Assert.Equal(50, list._item_critical[0]);
     }
 
-    // ---- Tap items: TapItemList (2) ----
+    // ---- Tap items: TapItemList (2; issue 19) ----
 
     [Fact]
     public void TapItem_LabelsAreFilledAtStart()
@@ -127,6 +128,18 @@ public class MendedTests
             Assert.Equal(Table.GetUIText(11300 + i), Label("TapItemBase/_label_tap_item_name[" + i + "]"));
         Assert.Equal("LV. 0", Label("TapItemBase/_label_tap_item_level[0]"));
         Assert.Equal(Table.GetString("TapItem", "BasePrice", 10000), Label("TapItemBase/_label_tap_item_price[0]"));
+    }
+
+    [Fact]
+    public void TapItem_LargeAttackInTheTableDoesNotWrap()
+    {
+        Play.Start();
+        string xml = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "TapItem.xml"));
+        SlLoadXml.FindObjectOfType<SlLoadXml>().ReadXml(new TextAsset(xml.Replace("Atk=\"1\" ", "Atk=\"10000000\" ")) { name = "TapItem" });
+        TapItemList.Instance._item_level[0] = 299;
+        MC2UserInfo.Instance._have_dirt = TapItemList.Instance._item_price[0];
+        Play.Do("TapItemList.LearnTapItem00 0");
+        Assert.Equal(300L * 10000000 * 48, TapItemList.Instance._item_current_atk[0]);
     }
 
     // ---- Cubes: CubeShowCanBuy (6), CubeAddState (7) ----
