@@ -75,9 +75,8 @@ public class SkillFeverTime : MonoBehaviour
 		if(SkillBase.Instance._skill_state[_num_int] == 0)
 		{
 			_invok_count ++;
-			// The gauge divides by the full target and not by the lowered threshold, so it may not
-			// be full at the moment fever starts.
-			_gage.value = (float)_invok_count/(float)_invok_target_count;
+			// The gauge divides by the lowered threshold, so it is full at the moment fever starts.
+			_gage.value = (float)_invok_count/(float)_state_inc;
 			if(_invok_count >= _state_inc)
 			{
 				GameObject obj = Instantiate(SkillBase.Instance._obj_start_ui[0]) as GameObject;

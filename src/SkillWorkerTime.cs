@@ -73,7 +73,7 @@ public class SkillWorkerTime : MonoBehaviour
 		if(SkillBase.Instance._skill_state[_num_int] == 0)
 		{
 			_invok_count ++;
-			_gage.value = (float)_invok_count/(float)_invok_target_count;
+			_gage.value = (float)_invok_count/(float)_state_inc;
 			if(_invok_count >= _state_inc)
 			{
 				GameObject obj = Instantiate(SkillBase.Instance._obj_start_ui[1]) as GameObject;
