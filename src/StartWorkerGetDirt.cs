@@ -117,7 +117,7 @@ public class StartWorkerGetDirt : MonoBehaviour {
 			_work_get_monster = 28800;
 		}
 		else if((int)getKeyElapsedTime >= 60 * 480 ){
-			_work_get_monster = 86000;	//86400 = 24시간
+			_work_get_monster = 86400;	//86400 = 24시간
 		}
 
 		ChangeNumToStringHaveSoul();
