@@ -272,10 +272,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 			// MonsterMeet runs after _floor++, so the new monster is built from the next floor's
 			// row.
 			AdventureMonsterEnter.Instance.MonsterMeet();
-			// This call is looked up by method name, so renaming AfterHuntGetSoul silently breaks
-			// it. It runs 2 seconds later and reads whatever _floor and _back_state hold at that
-			// moment.
-			Invoke("AfterHuntGetSoul",2f);
 		}
 	}
 	/// <summary>
@@ -383,7 +379,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					// The next monster is spawned only in the advance branch. The clear branch
 					// leaves the monster parent empty apart from the result popup.
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -449,7 +444,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -508,7 +502,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -567,7 +560,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -620,7 +612,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -673,7 +664,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -726,7 +716,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -779,7 +768,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -832,7 +820,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -885,7 +872,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -938,7 +924,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -997,7 +982,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1055,7 +1039,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1113,7 +1096,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1166,7 +1148,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1218,7 +1199,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1278,7 +1258,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",60000+temp_num))
 				{

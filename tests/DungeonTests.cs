@@ -67,6 +67,22 @@ public class DungeonTests
     }
 
     [Fact]
+    public void EachKillPaysItsFloorsSoulOnce()
+    {
+        Play.Start(seed: 3);
+        Play.Do("AdventureDungeonEnter.NormalDungeonEnter 10\nwait 3.5");
+        TapToFloor(2);
+        Play.Do("wait 2.1");
+        Assert.Equal(Table("adventureNormalMonsterHP", "Soul", 10000), MC2UserInfo.Instance._have_soul_stone);
+
+        Play.Do("AdventureDungeonEnter.ExitAdventure\nAdventureDungeonEnter.InfinityDungeonEnter\nwait 3.5");
+        long souls = MC2UserInfo.Instance._have_soul_stone;
+        TapToFloor(2);
+        Play.Do("wait 2.1");
+        Assert.Equal(Table("InfinitySoul", "Soul", 10000), MC2UserInfo.Instance._have_soul_stone - souls);
+    }
+
+    [Fact]
     public void InfinityDungeonKeepsTheBestFloorAcrossRuns()
     {
         Play.Start(seed: 3);
