@@ -582,6 +582,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -634,6 +635,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -686,6 +688,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -738,6 +741,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -790,6 +794,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -842,6 +847,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -894,6 +900,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -946,6 +953,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1004,6 +1012,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1061,6 +1070,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1118,6 +1128,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1170,6 +1181,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1221,6 +1233,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}

@@ -83,6 +83,19 @@ public class DungeonTests
     }
 
     [Fact]
+    public void ClearingDungeon13CountsForTheStageClearAchievement()
+    {
+        Play.Start(seed: 3);
+        Play.Do("AdventureDungeonEnter.NormalDungeonEnter 13\nwait 3.5");
+        MC2UserInfo.Instance._tap_base_get_dirt = 10000;
+        for (int i = 0; i < 20 && AdventureBase.Instance._state == 1; i++) Play.Do("AdventureMonsterTap.AtkMonster");
+
+        Assert.Equal(5, AdventureBase.Instance._best_gate_state);
+        Assert.Equal(AchieveAction.Instance._stage_count[0], AchieveBase.Instance._achieve_count[27]);
+        Assert.Equal(1, AchieveBase.Instance._clear_state[27]);
+    }
+
+    [Fact]
     public void InfinityDungeonKeepsTheBestFloorAcrossRuns()
     {
         Play.Start(seed: 3);
