@@ -58,13 +58,12 @@ public class EnterGoblinState : MonoBehaviour {
 
 		DirtLabelEffect();
 
-		// The win path calls WinEffect before DestroyGoblin. WinEffect parents its effect under
-		// the same parent that DestroyGoblin clears, so the win effect is removed by the same
-		// call.
+		// The win path clears the parent with DestroyGoblin before WinEffect puts its effect
+		// under the same parent, so the win effect stays.
 		if(_hp <=0)
 		{
-			WinEffect() ;
 			DestroyGoblin();
+			WinEffect() ;
 
 		}
 

@@ -190,4 +190,20 @@ public class DungeonTests
         Assert.Equal(hp, Hunt._monster_hp);
         Assert.True(PopupPublicMsg.Instance._pop_hunt_fail_info.activeSelf);
     }
+
+    // The thief comes on between hunts; each hit takes one of its 50 hp.
+    [Fact]
+    public void BeatingTheThiefLeavesItsWinEffectShowing()
+    {
+        Play.Start(seed: 3);
+        Play.Do("wait " + ((int)EnterGoblin.Instance._enter_time + 1));
+        Assert.Equal(1, EnterGoblin.Instance._enter_state);
+
+        Play.Do(Play.Press("EnterGoblinState.HpMinus", 50));
+
+        Assert.Equal(0, EnterGoblin.Instance._enter_state);
+        var parent = EnterGoblin.Instance._goblin_parent.transform;
+        Assert.Equal(1, parent.childCount);
+        Assert.Null(parent.GetChild(0).GetComponent<EnterGoblinState>());
+    }
 }
