@@ -144,7 +144,7 @@ public class HD : MonoBehaviour {
 						AdventureMonsterEnter.Instance._hunt_time -= 15;
 					}
 					
-					else if(_rand >= 9501 && _rand < 10000)
+					else if(_rand >= 9501 && _rand < 10001)
 					{
 						_label_hd01_ment.text = SlXmlMgr.Instance.GetText("adventureHDMonster", "Ment05", 9900+AdventureBase.Instance._back_state);
 						_label_hd01_dmg.text =  SlXmlMgr.Instance.GetText("adventureHDMonster", "Name", 10000) + " " + SlXmlMgr.Instance.GetUIText(40000);
@@ -261,7 +261,7 @@ public class HD : MonoBehaviour {
 						AdventureMonsterEnter.Instance._hunt_time -= 15;
 					}
 					
-					else if(_rand >= 9501 && _rand < 10000)
+					else if(_rand >= 9501 && _rand < 10001)
 					{
 						_label_hd02_ment.text = SlXmlMgr.Instance.GetText("adventureHDMonster", "Ment05", 9900+AdventureBase.Instance._back_state);
 						_label_hd02_dmg.text =  SlXmlMgr.Instance.GetText("adventureHDMonster", "Name", 10001) + " " + SlXmlMgr.Instance.GetUIText(40000);
