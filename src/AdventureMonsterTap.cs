@@ -272,10 +272,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 			// MonsterMeet runs after _floor++, so the new monster is built from the next floor's
 			// row.
 			AdventureMonsterEnter.Instance.MonsterMeet();
-			// This call is looked up by method name, so renaming AfterHuntGetSoul silently breaks
-			// it. It runs 2 seconds later and reads whatever _floor and _back_state hold at that
-			// moment.
-			Invoke("AfterHuntGetSoul",2f);
 		}
 	}
 	/// <summary>
@@ -383,7 +379,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					// The next monster is spawned only in the advance branch. The clear branch
 					// leaves the monster parent empty apart from the result popup.
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -449,7 +444,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -508,7 +502,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -567,7 +560,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -590,6 +582,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -620,7 +613,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -643,6 +635,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -673,7 +666,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -696,6 +688,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -726,7 +719,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -749,6 +741,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -779,7 +772,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -802,6 +794,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -832,7 +825,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -855,6 +847,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -885,7 +878,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -908,6 +900,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -938,7 +931,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -961,6 +953,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -997,7 +990,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1020,6 +1012,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1055,7 +1048,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1078,6 +1070,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1113,7 +1106,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1136,6 +1128,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1166,7 +1159,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1189,6 +1181,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1218,7 +1211,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",10000+temp_num))
 				{
@@ -1241,6 +1233,7 @@ public class AdventureMonsterTap : MonoBehaviour {
 					if(AdventureBase.Instance._best_gate_state <= AdventureBase.Instance._Open_gate_state)//0423 최고도달수치 갱신
 					{AdventureBase.Instance._best_gate_state = AdventureBase.Instance._Open_gate_state;}
 					Debug.Log(AdventureBase.Instance._best_gate_state);
+					AchieveAction.Instance.StageClear();
 				}	
 			}
 		}
@@ -1278,7 +1271,6 @@ public class AdventureMonsterTap : MonoBehaviour {
 					ArtifactGet.Instance.GetAritifact04();
 					QuestBase.Instance.QuestActionHunt();
 					AdventureMonsterEnter.Instance.MonsterMeet();
-					Invoke("AfterHuntGetSoul",2f);
 				}
 				else if(AdventureMonsterEnter.Instance._floor==SlXmlMgr.Instance.GetInt("adventureBase","MaxStage",60000+temp_num))
 				{

@@ -67,6 +67,35 @@ public class DungeonTests
     }
 
     [Fact]
+    public void EachKillPaysItsFloorsSoulOnce()
+    {
+        Play.Start(seed: 3);
+        Play.Do("AdventureDungeonEnter.NormalDungeonEnter 10\nwait 3.5");
+        TapToFloor(2);
+        Play.Do("wait 2.1");
+        Assert.Equal(Table("adventureNormalMonsterHP", "Soul", 10000), MC2UserInfo.Instance._have_soul_stone);
+
+        Play.Do("AdventureDungeonEnter.ExitAdventure\nAdventureDungeonEnter.InfinityDungeonEnter\nwait 3.5");
+        long souls = MC2UserInfo.Instance._have_soul_stone;
+        TapToFloor(2);
+        Play.Do("wait 2.1");
+        Assert.Equal(Table("InfinitySoul", "Soul", 10000), MC2UserInfo.Instance._have_soul_stone - souls);
+    }
+
+    [Fact]
+    public void ClearingDungeon13CountsForTheStageClearAchievement()
+    {
+        Play.Start(seed: 3);
+        Play.Do("AdventureDungeonEnter.NormalDungeonEnter 13\nwait 3.5");
+        MC2UserInfo.Instance._tap_base_get_dirt = 10000;
+        for (int i = 0; i < 20 && AdventureBase.Instance._state == 1; i++) Play.Do("AdventureMonsterTap.AtkMonster");
+
+        Assert.Equal(5, AdventureBase.Instance._best_gate_state);
+        Assert.Equal(AchieveAction.Instance._stage_count[0], AchieveBase.Instance._achieve_count[27]);
+        Assert.Equal(1, AchieveBase.Instance._clear_state[27]);
+    }
+
+    [Fact]
     public void InfinityDungeonKeepsTheBestFloorAcrossRuns()
     {
         Play.Start(seed: 3);
@@ -160,5 +189,21 @@ public class DungeonTests
         Assert.Equal(0f, Hunt._hunt_time);
         Assert.Equal(hp, Hunt._monster_hp);
         Assert.True(PopupPublicMsg.Instance._pop_hunt_fail_info.activeSelf);
+    }
+
+    // The thief comes on between hunts; each hit takes one of its 50 hp.
+    [Fact]
+    public void BeatingTheThiefLeavesItsWinEffectShowing()
+    {
+        Play.Start(seed: 3);
+        Play.Do("wait " + ((int)EnterGoblin.Instance._enter_time + 1));
+        Assert.Equal(1, EnterGoblin.Instance._enter_state);
+
+        Play.Do(Play.Press("EnterGoblinState.HpMinus", 50));
+
+        Assert.Equal(0, EnterGoblin.Instance._enter_state);
+        var parent = EnterGoblin.Instance._goblin_parent.transform;
+        Assert.Equal(1, parent.childCount);
+        Assert.Null(parent.GetChild(0).GetComponent<EnterGoblinState>());
     }
 }
