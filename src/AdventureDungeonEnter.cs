@@ -437,6 +437,7 @@ public class AdventureDungeonEnter : MonoBehaviour {
 	{
 		//탈출 효과
 		ExitEffect();
+		CancelInvoke("DungeonState");
 		Invoke("ExitChangeBack",1f);
 		Invoke ("ChangeBtn1to0",1f);
 		Invoke("ChangeTapBtn1",1f);

@@ -122,6 +122,15 @@ public class DungeonTests
     }
 
     [Fact]
+    public void LeavingBeforeTheHuntStartsKeepsItFromStartingLater()
+    {
+        Play.Start(seed: 3);
+        AdventureSword.Instance._have_sword = 3;
+        Play.Do("AdventureDungeonEnter.InfinityDungeonEnter\nwait 1.5\nAdventureDungeonEnter.ExitAdventure\nwait 2");
+        Assert.Equal(0, AdventureBase.Instance._state);
+    }
+
+    [Fact]
     public void TooFewKeysLeaveTheInfinityDungeonShut()
     {
         Play.Start(seed: 3);

@@ -1,4 +1,4 @@
-// Stand-ins for UnityEngine.Component, Behaviour, MonoBehaviour (Invoke, StartCoroutine) and
+// Stand-ins for UnityEngine.Component, Behaviour, MonoBehaviour (Invoke, CancelInvoke, StartCoroutine) and
 // Transform (parent, children, local position and scale).
 using System.Collections;
 using System.Collections.Generic;
@@ -22,6 +22,8 @@ namespace UnityEngine
         internal bool awoken, started;
 
         public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
+
+        public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
     }

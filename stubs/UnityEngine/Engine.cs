@@ -148,6 +148,13 @@ namespace UnityEngine
 
         internal static void Invoke(MonoBehaviour owner, string method, float time) { invokes.Add((owner, method, time)); }
 
+        /// <summary>A cancelled timer keeps its place with no owner, so a timer loop that is running goes on.</summary>
+        internal static void CancelInvoke(MonoBehaviour owner, string method)
+        {
+            for (int i = 0; i < invokes.Count; i++)
+                if (invokes[i].owner == owner && invokes[i].method == method) invokes[i] = (null, method, invokes[i].time);
+        }
+
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             var co = new Coroutine { owner = owner, routine = routine };
